@@ -42,7 +42,7 @@ namespace DataLink_.Utils {
         /// </summary>
         private static readonly HttpClient _httpClient = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         
-        private const string VersionEndpoint = "https://updates.example/api/datalink/version";
+        private static string VersionEndpoint => DataLink_.Properties.Settings.Default.VersionEndpoint;
         
         private const bool TEST_MODE = false;
         

@@ -24,5 +24,14 @@ namespace DataLink_.Properties {
                 this["Language"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://updates.example/api/datalink/version")]
+        public string VersionEndpoint {
+            get {
+                return ((string)(this["VersionEndpoint"]));
+            }
+        }
     }
 }

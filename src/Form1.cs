@@ -1,0 +1,90 @@
+/*
+ * Code-behind of the main window. The layout in Form1.Designer.cs reads its sizes from the
+ * constants below. When the window is first shown it searches the serial ports for the meter and
+ * keeps the first that answers in clsShared.Device, then checks for updates; the Audit Trail
+ * button opens the one AuditTrailForm. The calibration button shows or hides the calibration strip
+ * of channel 1 and stacks channels 2 to 4 under it again; the main panel gets a thin border; a
+ * click on the device label opens the password prompt of the utility access and logs its outcome.
+ */
+using System.IO.Ports;
+using DataLink_.Utils;
+
+namespace DataLink_
+{
+    public partial class Form1 : Form
+    {
+        private const int HEADER_HEIGHT = 65;
+        private const int SIDEBAR_LEFT_WIDTH = 80;
+        private const int MARGIN = 10;
+        private const int ANIMATION_STEP = 20;
+        private const int CHANNEL_HEIGHT_COLLAPSED = 50;
+        private const int CHANNEL_HEIGHT_WITHOUT_CALIBRATION = 135;
+        private const int CHANNEL_HEIGHT_WITH_CALIBRATION = 193;
+
+        private AuditTrailForm? _auditTrailForm;
+
+        public Form1()
+        {
+            InitializeComponent();
+            btnAuditTrail.Click += btnAuditTrail_Click;
+            Shown += Form1_Shown;
+        }
+
+        /// <summary>
+        /// With no meter on any port the layout's "No Device" texts stay. The update check follows
+        /// the device search.
+        /// </summary>
+        private async void Form1_Shown(object? sender, EventArgs e)
+        {
+            foreach (string portName in SerialPort.GetPortNames())
+            {
+                clsDevice device = new clsDevice();
+                if (device.Connect(portName))
+                {
+                    clsShared.Device = device;
+                    lblDeviceModel.Text = device.ModelName;
+                    lblDeviceInfo.Text = $"S/N: {device.SerialNumber}     Port: {portName}     Connection: ✓ Connected";
+                    btnAuditTrail.Visible = true;
+                    break;
+                }
+            }
+            await UpdateChecker.CheckForUpdatesAsync();
+        }
+
+        /// <summary>
+        /// Closing the audit trail only hides it, so the same window and its rows come back.
+        /// </summary>
+        private void btnAuditTrail_Click(object? sender, EventArgs e)
+        {
+            _auditTrailForm ??= new AuditTrailForm(this);
+            _auditTrailForm.ShowDialog(this);
+        }
+
+        private void btnCalibrationInfo_Click(object? sender, EventArgs e)
+        {
+            bool show = !pnlCalibration.Visible;
+            pnlCalibration.Visible = show;
+            grpChannel1.Height = show ? CHANNEL_HEIGHT_WITH_CALIBRATION : CHANNEL_HEIGHT_WITHOUT_CALIBRATION;
+            grpChannel2.Top = grpChannel1.Bottom + MARGIN;
+            grpChannel3.Top = grpChannel2.Bottom + MARGIN;
+            grpChannel4.Top = grpChannel3.Bottom + MARGIN;
+        }
+
+        private void panelMain_Paint(object? sender, PaintEventArgs e)
+        {
+            using (var pen = new Pen(Color.FromArgb(233, 236, 239), 1))
+            {
+                e.Graphics.DrawRectangle(pen, 0, 0, panelMain.Width - 1, panelMain.Height - 1);
+            }
+        }
+
+        private void lblDeviceModel_Click_1(object? sender, EventArgs e)
+        {
+            using (var passwordForm = new PasswordForm())
+            {
+                passwordForm.ShowDialog(this);
+                LogService.Info(LogCategory.UI, passwordForm.IsAuthenticated ? "Utility access granted" : "Utility access cancelled");
+            }
+        }
+    }
+}
