@@ -58,6 +58,8 @@ namespace DataLink_
         {
             _auditTrailForm ??= new AuditTrailForm(this);
             _auditTrailForm.ShowDialog(this);
+            // Mono leaves the owner disabled when a modal window ends by hiding itself.
+            Enabled = true;
         }
 
         private void btnCalibrationInfo_Click(object? sender, EventArgs e)

@@ -183,12 +183,9 @@ namespace DataLink_
             try
             {
                 List<t_EventLog> events = new List<t_EventLog>();
-                string line = Query("EVLOG?");
+                Send("EVLOG?");
                 for (int i = 0; i < EventsLogCount; i++)
-                {
-                    if (i > 0) line = _serialPort!.ReadLine();
-                    events.Add(ParseEvent(line.Split(';')));
-                }
+                    events.Add(ParseEvent(_serialPort!.ReadLine().Split(';')));
                 EventsLog = events;
                 return true;
             }
@@ -204,13 +201,21 @@ namespace DataLink_
         #region Parsing
 
         /// <summary>
+        /// Drops what an earlier command left unread, then sends the command.
+        /// </summary>
+        private void Send(string command)
+        {
+            _serialPort!.DiscardInBuffer();
+            _serialPort.WriteLine(command);
+        }
+
+        /// <summary>
         /// Sends one command and returns the first line of the answer; ERR counts as unreadable.
         /// </summary>
         private string Query(string command)
         {
-            _serialPort!.DiscardInBuffer();
-            _serialPort.WriteLine(command);
-            string reply = _serialPort.ReadLine();
+            Send(command);
+            string reply = _serialPort!.ReadLine();
             if (reply == "ERR")
                 throw new FormatException($"{command} answered ERR");
             return reply;
