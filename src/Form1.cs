@@ -5,6 +5,8 @@
  * button opens the one AuditTrailForm. The calibration button shows or hides the calibration strip
  * of channel 1 and stacks channels 2 to 4 under it again; the main panel gets a thin border; a
  * click on the device label opens the password prompt of the utility access and logs its outcome.
+ * The Language button offers English and Italiano; a choice is saved and every fixed caption of
+ * this window and of the audit trail follows it.
  */
 using System.IO.Ports;
 using DataLink_.Utils;
@@ -22,12 +24,68 @@ namespace DataLink_
         private const int CHANNEL_HEIGHT_WITH_CALIBRATION = 193;
 
         private AuditTrailForm? _auditTrailForm;
+        /// <summary>
+        /// Follows the current UI culture, as AuditTrailForm's does.
+        /// </summary>
+        private System.Resources.ResourceManager _ResourceManager;
+        private ContextMenuStrip cmsLanguage = new ContextMenuStrip();
 
         public Form1()
         {
+            _ResourceManager = new System.Resources.ResourceManager(typeof(Form1));
             InitializeComponent();
+            cmsLanguage.Items.Add("English", Properties.Resources.usa_50, (s, e) => ChangeLanguage("en"));
+            cmsLanguage.Items.Add("Italiano", Properties.Resources.italia_50, (s, e) => ChangeLanguage("it"));
+            btnLanguage.Click += (s, e) => cmsLanguage.Show(btnLanguage, new Point(btnLanguage.Width, 0));
             btnAuditTrail.Click += btnAuditTrail_Click;
             Shown += Form1_Shown;
+            // The saved language, applied before the window was created, shows at start.
+            Translate();
+        }
+
+        /// <summary>
+        /// An unknown code throws in CultureManager before it is saved.
+        /// </summary>
+        private void ChangeLanguage(string languageCode)
+        {
+            CultureManager.ChangeAndPersist(languageCode);
+            Translate();
+            _auditTrailForm?.Translate();
+        }
+
+        /// <summary>
+        /// Sets every fixed caption from the resources of the current UI culture, with the English
+        /// text where a resource is missing; the device name stays while a meter is connected.
+        /// </summary>
+        private void Translate()
+        {
+            bttSaveFile.Text = _ResourceManager.GetString("bttSaveFile.Text") ?? "Save File";
+            btnAuditTrail.Text = _ResourceManager.GetString("btnAuditTrail.Text") ?? "Audit Trail";
+            btnAnalysis.Text = _ResourceManager.GetString("btnAnalysis.Text") ?? "Analysis";
+            bttOpenFile.Text = _ResourceManager.GetString("bttOpenFile.Text") ?? "Open File";
+            btnInterval.Text = _ResourceManager.GetString("btnInterval.Text") ?? "Interval";
+            btnGetData.Text = _ResourceManager.GetString("btnGetData.Text") ?? "Get Data";
+            btnDownload.Text = _ResourceManager.GetString("btnDownload.Text") ?? "Download all";
+            btnExcel.Text = _ResourceManager.GetString("btnExcel.Text") ?? "Excel";
+            btnPDF.Text = _ResourceManager.GetString("btnPDF.Text") ?? "PDF";
+            btnLanguage.Text = _ResourceManager.GetString("btnLanguage.Text") ?? "Language";
+            btnSettings.Text = _ResourceManager.GetString("btnSettings.Text") ?? "Settings";
+            lblTable.Text = _ResourceManager.GetString("lblTable.Text") ?? "Table";
+            lblChartTitle.Text = _ResourceManager.GetString("lblChartTitle.Text") ?? "Chart";
+            btnClearAll.Text = _ResourceManager.GetString("btnClearAll.Text") ?? "Clear All";
+
+            GroupBox[] channels = { grpChannel1, grpChannel2, grpChannel3, grpChannel4 };
+            Label[] calibrationTitles = { lblCalibrationTitle, lblCalibrationTitle2, lblCalibrationTitle3, lblCalibrationTitle4 };
+            Label[] statuses = { lblChannel1Status, lblChannel2Status, lblChannel3Status, lblChannel4Status };
+            for (int i = 0; i < channels.Length; i++)
+            {
+                channels[i].Text = (_ResourceManager.GetString("Channel") ?? "Channel") + " " + (i + 1);
+                calibrationTitles[i].Text = _ResourceManager.GetString("Calibration") ?? "Calibration";
+                statuses[i].Text = _ResourceManager.GetString("Disconnected") ?? "Disconnected";
+            }
+
+            if (clsShared.Device == null)
+                lblDeviceModel.Text = _ResourceManager.GetString("NoDevice") ?? "No Device";
         }
 
         /// <summary>

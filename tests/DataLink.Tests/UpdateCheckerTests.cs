@@ -40,9 +40,18 @@ namespace DataLink_.Tests
             }
             Properties.Settings.Default["VersionEndpoint"] = $"http://127.0.0.1:{port}/api/datalink/version";
 
-            int before = LogService.GetLogHistory().Length;
-            UpdateChecker.CheckForUpdatesAsync().Wait();
-            return LogService.GetLogHistory().Skip(before).ToArray();
+            var lines = new List<string>();
+            EventHandler<LogService.LogEventArgs> handler = (s, e) => lines.Add(e.ToString());
+            LogService.LogWritten += handler;
+            try
+            {
+                UpdateChecker.CheckForUpdatesAsync().Wait();
+            }
+            finally
+            {
+                LogService.LogWritten -= handler;
+            }
+            return lines.ToArray();
         }
 
         [Fact]
