@@ -9,6 +9,9 @@ namespace DataLink_.Tests
 {
     public class MainWindowTests
     {
+        private static GroupBox[] Channels(Form1 form) =>
+            new[] { "grpChannel1", "grpChannel2", "grpChannel3", "grpChannel4" }.Select(n => Ui.Field<GroupBox>(form, n)).ToArray();
+
         [Fact]
         public void MainWindowOpensWithItsLayout()
         {
@@ -23,7 +26,7 @@ namespace DataLink_.Tests
                 Assert.False(Ui.Field<Button>(form, "btnAuditTrail").Visible);
                 Assert.True(Ui.Field<DataGridView>(form, "dataGridView").Visible);
                 Assert.True(Ui.Field<Panel>(form, "panelChart").Visible);
-                var channels = new[] { "grpChannel1", "grpChannel2", "grpChannel3", "grpChannel4" }.Select(n => Ui.Field<GroupBox>(form, n)).ToArray();
+                var channels = Channels(form);
                 for (int i = 1; i < channels.Length; i++)
                     Assert.True(channels[i].Top > channels[i - 1].Bottom);
 
@@ -45,7 +48,7 @@ namespace DataLink_.Tests
                 Application.DoEvents();
                 var button = Ui.Field<Button>(form, "btnCalibrationInfo");
                 var strip = Ui.Field<Panel>(form, "pnlCalibration");
-                var channels = new[] { "grpChannel1", "grpChannel2", "grpChannel3", "grpChannel4" }.Select(n => Ui.Field<GroupBox>(form, n)).ToArray();
+                var channels = Channels(form);
 
                 button.PerformClick();
                 Assert.False(strip.Visible);
