@@ -596,6 +596,9 @@ namespace DataLink_
             this.Cursor = Cursors.WaitCursor;
             pgbProgress.Visible = true;
             pgbProgress.Value = 0;
+            // Refresh and Export PDF wait for the load: DoEvents below would run their clicks
+            // inside this loop.
+            pnlToolbar.Enabled = false;
 
             try
             {
@@ -666,6 +669,7 @@ namespace DataLink_
                 // Hide progress and reset cursor
                 pgbProgress.Visible = false;
                 this.Cursor = Cursors.Default;
+                pnlToolbar.Enabled = true;
             }
         }
 

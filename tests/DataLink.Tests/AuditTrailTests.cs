@@ -130,6 +130,26 @@ namespace DataLink_.Tests
         }
 
         [Fact]
+        public void RefreshClickedWhileTheLogLoadsWaitsForTheLoad()
+        {
+            using var meter = new Meter(Port, Data(MenuEvents(3)));
+            Ui.Run(() =>
+            {
+                CultureManager.ApplyCulture("en");
+                Connect(meter);
+                using var form = new Form1();
+                using var audit = OpenAuditTrail(form, 3);
+                audit.BeginInvoke(new Action(() => Ui.Field<Button>(audit, "btnRefresh").PerformClick()));
+
+                audit.UpdateData();
+
+                Assert.Equal(new[] { "Parameter 0 (0 -> 1)", "Parameter 1 (1 -> 2)", "Parameter 2 (2 -> 3)" },
+                    Grid(audit).Rows.Cast<DataGridViewRow>().Select(r => Cells(r)[3]));
+                Assert.True(Ui.Field<Button>(audit, "btnRefresh").Enabled);
+            });
+        }
+
+        [Fact]
         public void ExportOfRowsThatFillMoreThanOnePageGivesAPdfWithThatManyPages()
         {
             using var meter = new Meter(Port, Data(MenuEvents(40)));
