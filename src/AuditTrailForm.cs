@@ -855,10 +855,8 @@ namespace DataLink_
                 // For example a parameter "Temp" with before "20" and after "25" gives "Temp (20
                 // -> 25)"; with both values empty only the parameter text remains.
                 retVal = menuData.ParameterDescription;
-                if(!string.IsNullOrEmpty(menuData.ValueBeforeChange))
-                    retVal += " (" + menuData.ValueBeforeChange;
-                if(!string.IsNullOrEmpty(menuData.ValueAfterChange))
-                    retVal += " -> " + menuData.ValueAfterChange + ")";
+                if(!string.IsNullOrEmpty(menuData.ValueBeforeChange) || !string.IsNullOrEmpty(menuData.ValueAfterChange))
+                    retVal += " (" + menuData.ValueBeforeChange + " -> " + menuData.ValueAfterChange + ")";
             }
 
             return retVal;

@@ -124,7 +124,7 @@ namespace DataLink_.Tests
                 Assert.Equal("Deleted Profile: Type: Guest, Name: , Nick: Guest", rows[16][3]);
                 Assert.Equal("Old Profile Data: User/Marco Rossi/Marco -> New Profile Data: Power User/Marco Rossi/Mk", rows[17][3]);
                 Assert.Equal(new[] { "Profile (Updated)", "Password Change" }, new[] { rows[18][1], rows[18][3] });
-                Assert.Equal("Sample ID -> AUTO)", rows[19][3]);
+                Assert.Equal("Sample ID ( -> AUTO)", rows[19][3]);
                 Assert.Equal("Backlight", rows[20][3]);
             });
         }
