@@ -21,4 +21,4 @@ if [ -z "${DISPLAY:-}" ]; then
 fi
 sleep 2
 cd "$out"
-MONO_IOMAP=all LD_PRELOAD="$ROOT/build/ptymodem.so" mono DataLink+.exe
+LD_PRELOAD="$ROOT/build/ptymodem.so" mono DataLink+.exe

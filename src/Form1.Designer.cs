@@ -1178,7 +1178,7 @@ namespace DataLink_
             Controls.Add(panelTop);
             MinimumSize = new Size(1100, 680);
             Name = "Form1";
-            Icon = new Icon("Resources\\Datalink.ico");
+            Icon = new Icon(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "Datalink.ico"));
             StartPosition = FormStartPosition.Manual;
             Text = "Data Link+";
             panelTop.ResumeLayout(false);

@@ -17,6 +17,12 @@ namespace DataLink_.Tests
         {
             Ui.Run(() =>
             {
+                // Started from a shortcut, the working folder is not the program's.
+                string folder = Directory.GetCurrentDirectory();
+                Directory.SetCurrentDirectory(Path.GetTempPath());
+                try { using var elsewhere = new Form1(); }
+                finally { Directory.SetCurrentDirectory(folder); }
+
                 using var form = new Form1();
                 form.Show();
                 Application.DoEvents();
