@@ -79,7 +79,7 @@ public class PasswordForm : Form
         this.txtPassword.PasswordChar = '●';
         this.txtPassword.Size = new System.Drawing.Size(320, 29);
         this.txtPassword.TabIndex = 2;
-        this.txtPassword.KeyUp += TxtPassword_KeyUp;
+        this.txtPassword.KeyDown += TxtPassword_KeyDown;
 
         // btnOk
         this.btnOk.BackColor = System.Drawing.Color.FromArgb(66, 0, 153);
@@ -94,7 +94,7 @@ public class PasswordForm : Form
         this.btnOk.Text = "OK";
         this.btnOk.UseVisualStyleBackColor = false;
         this.btnOk.Click += BtnOk_Click;
-        this.btnOk.MouseEnter += (s, e) => this.btnOk.BackColor = System.Drawing.Color.FromArgb(66, 0, 153);
+        this.btnOk.MouseEnter += (s, e) => this.btnOk.BackColor = System.Drawing.Color.FromArgb(46, 0, 133);
         this.btnOk.MouseLeave += (s, e) => this.btnOk.BackColor = System.Drawing.Color.FromArgb(66, 0, 153);
 
         // btnCancel
@@ -151,7 +151,7 @@ public class PasswordForm : Form
         this.btnCancel.Text = _ResourceManager.GetString("btnCancel.Text") ?? "Cancel";
     }
 
-    private void TxtPassword_KeyUp(object? sender, KeyEventArgs e)
+    private void TxtPassword_KeyDown(object? sender, KeyEventArgs e)
     {
         if (e.KeyCode == Keys.Enter)
         {

@@ -95,5 +95,24 @@ namespace DataLink_.Tests
                 Assert.EndsWith("[UI] " + expected, LogService.GetLogHistory().Last());
             });
         }
+
+        [Fact]
+        public void EnterChecksThePasswordWhenPressedNotWhenReleased()
+        {
+            Ui.Run(() =>
+            {
+                using var prompt = new PasswordForm();
+                prompt.Show();
+                var box = Ui.Field<TextBox>(prompt, "txtPassword");
+                box.Text = "DataLink+Dev";
+
+                // The release of the Enter that closed the "Invalid password!" box reaches the box.
+                Ui.Call(box, "OnKeyUp", new KeyEventArgs(Keys.Enter));
+                Assert.False(prompt.IsAuthenticated);
+
+                Ui.Call(box, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+                Assert.True(prompt.IsAuthenticated);
+            });
+        }
     }
 }
