@@ -32,12 +32,18 @@ namespace DataLink_
             AppDomain.CurrentDomain.FirstChanceException += CurrentDomain_FirstChanceException;
             System.Threading.Tasks.TaskScheduler.UnobservedTaskException += TaskScheduler_UnobservedTaskException;
 
-            // Upgrade Settings to handle version changes
+            // Upgrade Settings to handle version changes, once: on the first start of a version
+            // UpgradeRequired still has its default true.
             try
             {
                 // Failures here are swallowed so startup always continues with whatever settings
                 // are available.
-                DataLink_.Properties.Settings.Default.Upgrade();
+                if (DataLink_.Properties.Settings.Default.UpgradeRequired)
+                {
+                    DataLink_.Properties.Settings.Default.Upgrade();
+                    DataLink_.Properties.Settings.Default.UpgradeRequired = false;
+                    DataLink_.Properties.Settings.Default.Save();
+                }
             }
             catch { }
 
