@@ -294,16 +294,15 @@ namespace DataLink_
         public bool Alarm
         {
             get => _alarm;
-            // The color is chosen at the moment Alarm is assigned: blue if IsAlarmMin is already
-            // true, otherwise red, and the default dark text when false. Setting IsAlarmMin
-            // afterwards changes only the arrow, so assign it before Alarm.
+            // Blue while IsAlarmMin is true, otherwise red, and the default dark text when false;
+            // IsAlarmMin applies it again when it changes.
             set { _alarm = value; if (lblValue != null) lblValue.ForeColor = value ? (_isAlarmMin ? Color.Blue : Color.Red) : Color.FromArgb(33, 37, 41); }
         }
 
         private bool _isAlarmMin = false;
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public bool IsAlarmMin { get => _isAlarmMin; set { _isAlarmMin = value; UpdateAlarmArrow(); } }
+        public bool IsAlarmMin { get => _isAlarmMin; set { _isAlarmMin = value; UpdateAlarmArrow(); Alarm = _alarm; } }
 
         private bool _isAlarmMax = false;
         [Browsable(false)]
@@ -359,6 +358,7 @@ namespace DataLink_
         /// </summary>
         private void UpdateLayout()
         {
+            Font? oldValueFont = lblValue?.Font, oldUnitFont = lblUnit?.Font;
             if (_bigView)
             {
                 this.Height = 66;
@@ -373,6 +373,8 @@ namespace DataLink_
                 if (lblValue != null) lblValue.Size = new Size(110, 30);
                 if (lblUnit != null) lblUnit.Font = new Font("Segoe UI", 10F, FontStyle.Regular);
             }
+            oldValueFont?.Dispose();
+            oldUnitFont?.Dispose();
         }
 
         /// <summary>
@@ -419,7 +421,9 @@ namespace DataLink_
                     g.FillPolygon(brush, points);
                 }
             }
+            var oldBitmap = pctAlarmArrow.Image;
             pctAlarmArrow.Image = bitmap;
+            oldBitmap?.Dispose();
         }
 
         /// <summary>
