@@ -139,14 +139,14 @@ namespace DataLink_
             pnlLoggedUser.Location = new Point(1090, 5);
             pnlLoggedUser.Name = "pnlLoggedUser";
             pnlLoggedUser.Size = new Size(200, 50);
-            pnlLoggedUser.TabIndex = MARGIN;
+            pnlLoggedUser.TabIndex = 10;
             pnlLoggedUser.Visible = false; // Hidden until logged in
 
             // picUserIcon
             picUserIcon.BackColor = Color.Transparent;
             picUserIcon.Location = new Point(0, 1);
             picUserIcon.Name = "picUserIcon";
-            picUserIcon.Size = new Size(CHANNEL_HEIGHT_COLLAPSED, CHANNEL_HEIGHT_COLLAPSED);
+            picUserIcon.Size = new Size(50, 50);
             picUserIcon.SizeMode = PictureBoxSizeMode.Zoom;
             picUserIcon.TabIndex = 0;
             picUserIcon.TabStop = false;
@@ -374,7 +374,7 @@ namespace DataLink_
             btnDownload.Name = "btnDownload";
             btnDownload.Padding = new Padding(0);
             btnDownload.Size = new Size(70, 72);
-            btnDownload.TabIndex = MARGIN;
+            btnDownload.TabIndex = 10;
             btnDownload.Text = "Download all";
             btnDownload.TextAlign = ContentAlignment.BottomCenter;
             btnDownload.TextImageRelation = TextImageRelation.ImageAboveText;
@@ -479,7 +479,7 @@ namespace DataLink_
             // lblTable header label
             lblTable.Font = new Font("Segoe UI", 12F, FontStyle.Bold);
             lblTable.ForeColor = Color.FromArgb(73, 80, 87);
-            lblTable.Location = new Point(ANIMATION_STEP, MARGIN);
+            lblTable.Location = new Point(20, MARGIN);
             lblTable.Name = "lblTable";
             lblTable.Size = new Size(150, 25);
             lblTable.TabIndex = 3;
@@ -527,7 +527,7 @@ namespace DataLink_
             dataGridView.DefaultCellStyle = new DataGridViewCellStyle { Alignment = DataGridViewContentAlignment.MiddleLeft, BackColor = Color.White, Font = new Font("Segoe UI", 9F), ForeColor = Color.FromArgb(52, 58, 64), Padding = new Padding(8, 4, 8, 4), SelectionBackColor = Color.FromArgb(206, 212, 218), SelectionForeColor = Color.FromArgb(33, 37, 41), WrapMode = DataGridViewTriState.False };
             dataGridView.EnableHeadersVisualStyles = false;
             dataGridView.GridColor = Color.FromArgb(233, 236, 239);
-            dataGridView.Location = new Point(ANIMATION_STEP, 55);
+            dataGridView.Location = new Point(20, 55);
             dataGridView.Name = "dataGridView";
             dataGridView.ReadOnly = true;
             dataGridView.RowHeadersVisible = false;
@@ -549,7 +549,7 @@ namespace DataLink_
             // lblChartTitle header label
             lblChartTitle.Font = new Font("Segoe UI", 12F, FontStyle.Bold);
             lblChartTitle.ForeColor = Color.FromArgb(73, 80, 87);
-            lblChartTitle.Location = new Point(ANIMATION_STEP, 14);
+            lblChartTitle.Location = new Point(20, 14);
             lblChartTitle.Name = "lblChartTitle";
             lblChartTitle.Size = new Size(150, 25);
             lblChartTitle.TabIndex = 0;
@@ -609,9 +609,9 @@ namespace DataLink_
             pctAlarmArrow1.BackColor = Color.Transparent;
             pctAlarmArrow1.Location = new Point(296, 55);
             pctAlarmArrow1.Name = "pctAlarmArrow1";
-            pctAlarmArrow1.Size = new Size(16, ANIMATION_STEP);
+            pctAlarmArrow1.Size = new Size(16, 20);
             pctAlarmArrow1.SizeMode = PictureBoxSizeMode.StretchImage;
-            pctAlarmArrow1.TabIndex = MARGIN;
+            pctAlarmArrow1.TabIndex = 10;
             pctAlarmArrow1.TabStop = false;
             pctAlarmArrow1.Visible = false;
             
@@ -685,7 +685,7 @@ namespace DataLink_
             lblCalibrationTitle.ForeColor = Color.FromArgb(108, 117, 125);
             lblCalibrationTitle.Location = new Point(MARGIN, 6);
             lblCalibrationTitle.Name = "lblCalibrationTitle";
-            lblCalibrationTitle.Size = new Size(100, ANIMATION_STEP);
+            lblCalibrationTitle.Size = new Size(100, 20);
             lblCalibrationTitle.TabIndex = 0;
             lblCalibrationTitle.Text = "Calibration";
             
@@ -752,9 +752,9 @@ namespace DataLink_
             pctAlarmArrow2.BackColor = Color.Transparent;
             pctAlarmArrow2.Location = new Point(296, 55);
             pctAlarmArrow2.Name = "pctAlarmArrow2";
-            pctAlarmArrow2.Size = new Size(16, ANIMATION_STEP);
+            pctAlarmArrow2.Size = new Size(16, 20);
             pctAlarmArrow2.SizeMode = PictureBoxSizeMode.StretchImage;
-            pctAlarmArrow2.TabIndex = MARGIN;
+            pctAlarmArrow2.TabIndex = 10;
             pctAlarmArrow2.TabStop = false;
             pctAlarmArrow2.Visible = false;
             
@@ -812,7 +812,7 @@ namespace DataLink_
             
             // lblChannel2Status (enough space for 26px & near to Visible state)
             lblChannel2Status.Font = new Font("Segoe UI", 10F);
-            lblChannel2Status.ForeColor = Color.FromArgb(25, CHANNEL_HEIGHT_WITHOUT_CALIBRATION, 84);
+            lblChannel2Status.ForeColor = Color.FromArgb(25, 135, 84);
             lblChannel2Status.Location = new Point(18, 103);
             lblChannel2Status.Name = "lblChannel2Status";
             lblChannel2Status.Size = new Size(160, 26);
@@ -836,7 +836,7 @@ namespace DataLink_
             lblCalibrationTitle2.ForeColor = Color.FromArgb(108, 117, 125);
             lblCalibrationTitle2.Location = new Point(MARGIN, 6);
             lblCalibrationTitle2.Name = "lblCalibrationTitle2";
-            lblCalibrationTitle2.Size = new Size(100, ANIMATION_STEP);
+            lblCalibrationTitle2.Size = new Size(100, 20);
             lblCalibrationTitle2.TabIndex = 0;
             lblCalibrationTitle2.Text = "Calibration";
             
@@ -903,9 +903,9 @@ namespace DataLink_
             pctAlarmArrow3.BackColor = Color.Transparent;
             pctAlarmArrow3.Location = new Point(296, 55);
             pctAlarmArrow3.Name = "pctAlarmArrow3";
-            pctAlarmArrow3.Size = new Size(16, ANIMATION_STEP);
+            pctAlarmArrow3.Size = new Size(16, 20);
             pctAlarmArrow3.SizeMode = PictureBoxSizeMode.StretchImage;
-            pctAlarmArrow3.TabIndex = MARGIN;
+            pctAlarmArrow3.TabIndex = 10;
             pctAlarmArrow3.TabStop = false;
             pctAlarmArrow3.Visible = false;
             
@@ -963,7 +963,7 @@ namespace DataLink_
             
             // lblChannel3Status (moved down to be near to Visible state)
             lblChannel3Status.Font = new Font("Segoe UI", 10F);
-            lblChannel3Status.ForeColor = Color.FromArgb(25, CHANNEL_HEIGHT_WITHOUT_CALIBRATION, 84);
+            lblChannel3Status.ForeColor = Color.FromArgb(25, 135, 84);
             lblChannel3Status.Location = new Point(18, 103);
             lblChannel3Status.Name = "lblChannel3Status";
             lblChannel3Status.Size = new Size(160, 26);
@@ -987,7 +987,7 @@ namespace DataLink_
             lblCalibrationTitle3.ForeColor = Color.FromArgb(108, 117, 125);
             lblCalibrationTitle3.Location = new Point(MARGIN, 6);
             lblCalibrationTitle3.Name = "lblCalibrationTitle3";
-            lblCalibrationTitle3.Size = new Size(100, ANIMATION_STEP);
+            lblCalibrationTitle3.Size = new Size(100, 20);
             lblCalibrationTitle3.TabIndex = 0;
             lblCalibrationTitle3.Text = "Calibration";
             
@@ -1054,9 +1054,9 @@ namespace DataLink_
             pctAlarmArrow4.BackColor = Color.Transparent;
             pctAlarmArrow4.Location = new Point(296, 55);
             pctAlarmArrow4.Name = "pctAlarmArrow4";
-            pctAlarmArrow4.Size = new Size(16, ANIMATION_STEP);
+            pctAlarmArrow4.Size = new Size(16, 20);
             pctAlarmArrow4.SizeMode = PictureBoxSizeMode.StretchImage;
-            pctAlarmArrow4.TabIndex = MARGIN;
+            pctAlarmArrow4.TabIndex = 10;
             pctAlarmArrow4.TabStop = false;
             pctAlarmArrow4.Visible = false;
             
@@ -1114,7 +1114,7 @@ namespace DataLink_
             
             // lblChannel4Status (moved down to be near to Visible state)
             lblChannel4Status.Font = new Font("Segoe UI", 10F);
-            lblChannel4Status.ForeColor = Color.FromArgb(25, CHANNEL_HEIGHT_WITHOUT_CALIBRATION, 84);
+            lblChannel4Status.ForeColor = Color.FromArgb(25, 135, 84);
             lblChannel4Status.Location = new Point(18, 103);
             lblChannel4Status.Name = "lblChannel4Status";
             lblChannel4Status.Size = new Size(160, 26);
@@ -1138,7 +1138,7 @@ namespace DataLink_
             lblCalibrationTitle4.ForeColor = Color.FromArgb(108, 117, 125);
             lblCalibrationTitle4.Location = new Point(MARGIN, 6);
             lblCalibrationTitle4.Name = "lblCalibrationTitle4";
-            lblCalibrationTitle4.Size = new Size(100, ANIMATION_STEP);
+            lblCalibrationTitle4.Size = new Size(100, 20);
             lblCalibrationTitle4.TabIndex = 0;
             lblCalibrationTitle4.Text = "Calibration";
             

@@ -18,7 +18,6 @@ namespace DataLink_
         private const int HEADER_HEIGHT = 65;
         private const int SIDEBAR_LEFT_WIDTH = 80;
         private const int MARGIN = 10;
-        private const int ANIMATION_STEP = 20;
         private const int CHANNEL_HEIGHT_COLLAPSED = 50;
         private const int CHANNEL_HEIGHT_WITHOUT_CALIBRATION = 135;
         private const int CHANNEL_HEIGHT_WITH_CALIBRATION = 193;
