@@ -319,7 +319,7 @@ namespace DataLink_
             bttOpenFile.TextImageRelation = TextImageRelation.ImageAboveText;
             bttOpenFile.UseVisualStyleBackColor = false;
             
-            //Button1
+            // Interval
             btnInterval.BackColor = Color.Transparent;
             btnInterval.Cursor = Cursors.Hand;
             btnInterval.FlatAppearance.BorderSize = 0;
@@ -339,7 +339,7 @@ namespace DataLink_
             btnInterval.TextImageRelation = TextImageRelation.ImageAboveText;
             btnInterval.UseVisualStyleBackColor = false;
             
-            //Button2
+            // Get Data
             btnGetData.BackColor = Color.Transparent;
             btnGetData.Cursor = Cursors.Hand;
             btnGetData.FlatAppearance.BorderSize = 0;
@@ -380,7 +380,7 @@ namespace DataLink_
             btnDownload.TextImageRelation = TextImageRelation.ImageAboveText;
             btnDownload.UseVisualStyleBackColor = false;
 
-            //Button3
+            // Excel
             btnExcel.BackColor = Color.Transparent;
             btnExcel.Cursor = Cursors.Hand;
             btnExcel.FlatAppearance.BorderSize = 0;
@@ -400,7 +400,7 @@ namespace DataLink_
             btnExcel.TextImageRelation = TextImageRelation.ImageAboveText;
             btnExcel.UseVisualStyleBackColor = false;
             
-            //Button4
+            // PDF
             btnPDF.BackColor = Color.Transparent;
             btnPDF.Cursor = Cursors.Hand;
             btnPDF.FlatAppearance.BorderSize = 0;
