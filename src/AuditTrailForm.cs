@@ -379,7 +379,7 @@ namespace DataLink_
                         pgbProgress.Visible = false;
                         this.Cursor = Cursors.Default;
                         
-                        string successMsg = _ResourceManager.GetString("ExportSuccess"); if (successMsg == null) { successMsg = "Export completed successfully!"; }
+                        string successMsg = _ResourceManager.GetString("ExportSuccess") ?? "Export completed successfully!";
                         string question = _ResourceManager.GetString("OpenFileQuestion") ?? "Do you want to open the file?";
                             
                         if (MessageBox.Show(successMsg + "\n\n" + question, 
